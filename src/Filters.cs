@@ -32,7 +32,7 @@ public abstract class Filters
         if (AllSupported != 0)
         {
             Filter = "All Supported Types|";
-            for (f = 0; f < (((System.Collections.ArrayList)FilterList[Index]).Count - 1); f++)
+            for (f = 0; f < (((System.Collections.ArrayList)FilterList[Index]).Count); f++)
             {
                 // Takes the pattern after the first "|", so "Text|*.txt" gives "*.txt"; an entry
                 // with no "|" gives 0 and is used whole.
