@@ -32,7 +32,7 @@ public abstract class Filters
         if (AllSupported != 0)
         {
             Filter = "All Supported Types|";
-            for (f = 0; f < (((System.Collections.ArrayList)FilterList[Index]).Count); f++)
+            for (f = 0; f < ((System.Collections.ArrayList)FilterList[Index]).Count; f++)
             {
                 // Takes the pattern after the first "|", so "Text|*.txt" gives "*.txt"; an entry
                 // with no "|" gives 0 and is used whole.
@@ -41,7 +41,7 @@ public abstract class Filters
             }
             // Drops the trailing ";"; with no patterns added it drops the "|" after the label
             // instead.
-            Filter = Filter.Remove((Filter.Length - 1));
+            Filter = Filter.Remove(Filter.Length - 1);
         }
 
         // Supported to one file per product
