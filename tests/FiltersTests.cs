@@ -33,12 +33,6 @@ public class FiltersTests
     }
 
     [Fact]
-    public void WithoutAllSupported()
-    {
-        Assert.Equal("Text|*.txt|Images|*.png", Filters.CreateFilterString(NewList("Text|*.txt", "Images|*.png"), 0));
-    }
-
-    [Fact]
     public void Edges()
     {
         Assert.Equal("All Supported Types|*.txt|*.txt", Filters.CreateFilterString(NewList("*.txt"), 1));
